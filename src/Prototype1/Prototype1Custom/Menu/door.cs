@@ -1,0 +1,28 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public partial class door : MonoBehaviour
+{
+	public virtual IEnumerator OnTriggerEnter(Collider obj)
+	{
+		GameObject thedoor = GameObject.FindWithTag("SF_Door");
+		thedoor.GetComponent<Animation>().Play("open");
+		GetComponent<AudioSource>().clip = opening;
+		GetComponent<AudioSource>().Play();
+		yield return new WaitForSeconds(3);
+		GetComponent<AudioSource>().Stop();
+	}
+
+	public virtual void OnTriggerExit(Collider obj)
+	{
+		GameObject go = GameObject.FindWithTag("SF_Door");
+		go.GetComponent<Animation>().Play("close");
+	}
+
+	public virtual void Main()
+	{
+	}
+}
