@@ -6,6 +6,8 @@ using UnityEngine;
 [Serializable]
 public partial class door1 : MonoBehaviour
 {
+	public AudioClip opening;
+
 	public virtual IEnumerator OnTriggerEnter(Collider obj)
 	{
 		GameObject thedoor = GameObject.FindWithTag("SF_Door1");
